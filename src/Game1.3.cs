@@ -165,8 +165,8 @@ namespace torrovo
                 elapsedTime += gameTime.ElapsedGameTime;
 
                 // Subtracting one second keeps the overshoot, so frameRate is the number of frames
-                // in each one-second window. frameCounter is advanced elsewhere and only reset
-                // here.
+                // in each one-second window. frameCounter is advanced once per drawn frame in
+                // Draw and only reset here.
                 if (elapsedTime > TimeSpan.FromSeconds(1))
                 {
                     elapsedTime -= TimeSpan.FromSeconds(1);

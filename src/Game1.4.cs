@@ -17,6 +17,8 @@ namespace torrovo
     {
         protected override void Draw(GameTime gameTime)
         {
+            // One more frame drawn; Update turns the count into frameRate once a second.
+            frameCounter++;
             // The frame starts black. Anything not covered by a sprite stays black.
             GraphicsDevice.Clear(Color.Black);
             // Begin() with no arguments sorts sprites in the order they are submitted, so the
