@@ -273,16 +273,23 @@ namespace torrovo.Tests
             Until(g => g["LevelSelectOn"] == 1 && g["LevelSelectDelay"] == 10, 100, "level select");
         }
 
-        /// <summary>Moves the level-select frame from the first card to card 1 to 10 (two rows of five).</summary>
+        /// <summary>Moves the level-select frame to card 1 to 10 (two rows of five, 296 and 330 apart).</summary>
         public void MoveToCard(int card)
         {
-            for (int step = 0; step < (card - 1) % 5 + (card - 1) / 5; step++)
+            for (int step = 0; step < 10; step++)
             {
-                bool across = step < (card - 1) % 5;
-                Stick(across ? Pad.LeftX : Pad.LeftY, across ? Pad.Right : Pad.Down);
-                Until(g => g["TurnInputOff"] == 0 && g["LSMoveRight1"] == 0 && g["LSMoveDown1"] == 0, 100, "the frame's step");
+                int across = -22 + 296 * ((card - 1) % 5) - Game["LSSelectCardHPos"];
+                int down = 130 + 330 * ((card - 1) / 5) - Game["LSSelectCardVPos"];
+                if (across == 0 && down == 0)
+                    return;
+                if (across != 0)
+                    Stick(Pad.LeftX, across > 0 ? Pad.Right : Pad.Left);
+                else
+                    Stick(Pad.LeftY, down > 0 ? Pad.Down : Pad.Up);
+                Until(g => g["TurnInputOff"] == 0 && g["LSMoveLeft1"] + g["LSMoveRight1"] + g["LSMoveUp1"] + g["LSMoveDown1"] == 0, 100, "the frame's step");
                 Wait(2);
             }
+            throw new TimeoutException("The frame did not reach card " + card);
         }
 
         public void Dispose()
