@@ -4,7 +4,9 @@
 Every asset name that LoadContent (src/Game1.2.cs) loads becomes a file at the path the name gives:
 - Texture2D: a 4x4 .xnb of one flat, opaque, mid-tone colour, a different one for each asset;
 - Song: a few seconds of silence as .ogg, with the small Song .xnb that points MediaPlayer at it;
-- SpriteFont: built by MGCB from the .spritefont descriptions listed in Content.mgcb.
+- SpriteFont: built by MGCB from the .spritefont descriptions listed in Content.mgcb; Draw writes
+  the big numbers of three fonts at a negative y, for faces that carry space above their glyphs
+  (Game1.4.cs), so that space is added above the DejaVu glyphs of those fonts.
 """
 import colorsys, os, re, struct, subprocess, wave
 
@@ -51,4 +53,30 @@ for kind, name in loads:
     body = string(os.path.basename(path) + ".ogg") + bytes([2]) + struct.pack("<i", 3000)
     xnb(path + ".xnb", ["Microsoft.Xna.Framework.Content.SongReader", "Microsoft.Xna.Framework.Content.Int32Reader"], body)
 
-subprocess.run(["mgcb", "/@:Content.mgcb"], cwd=here, check=True)
+subprocess.run(["mgcb", "/@:Content.mgcb", "/rebuild"], cwd=here, check=True)
+
+
+def count(data, at):
+    """A 7-bit encoded integer, and where it ends."""
+    value, shift = 0, 0
+    while True:
+        value, shift, at = value | (data[at] & 0x7F) << shift, shift + 7, at + 1
+        if data[at - 1] < 0x80:
+            return value, at
+
+
+for font, space in {"SpriteFont2": 240, "SpriteFont3": 40, "SpriteFont5": 35}.items():
+    path = os.path.join(here, font + ".xnb")
+    data = bytearray(open(path, "rb").read())
+    readers, at = count(data, 10)
+    for _ in range(readers):
+        length, at = count(data, at)
+        at += length + 4
+    at = count(data, count(data, count(data, at)[1])[1])[1] + 16  # shared resources, font, texture: format, size, levels
+    at += 4 + struct.unpack_from("<I", data, at)[0]
+    glyphs = struct.unpack_from("<i", data, count(data, at)[1])[0]
+    at = count(data, count(data, at)[1] + 4 + 16 * glyphs)[1]
+    for glyph in range(struct.unpack_from("<i", data, at)[0]):
+        offset = at + 4 + 16 * glyph + 4
+        struct.pack_into("<i", data, offset, struct.unpack_from("<i", data, offset)[0] + space)
+    open(path, "wb").write(data)
