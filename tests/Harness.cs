@@ -27,7 +27,7 @@ namespace torrovo.Tests
     /// <summary>SDL's numbers for the virtual pad's buttons and axes.</summary>
     public static class Pad
     {
-        public const int A = 0, B = 1, Y = 3, Start = 6, DPadUp = 11, DPadDown = 12, DPadLeft = 13, DPadRight = 14;
+        public const int A = 0, B = 1, Y = 3, Start = 6, DPadUp = 11, DPadRight = 14;
         public const int LeftX = 0, LeftY = 1;
         /// <summary>Stick values: SDL's Y axis is negative upwards, which XNA reads as up.</summary>
         public const short Up = -32000, Down = 32000, Left = -32000, Right = 32000;
@@ -97,6 +97,10 @@ namespace torrovo.Tests
 
         static GameRun()
         {
+            // SDL unloads libEGL at the end of every run and loads it again at the next; after about
+            // eight reloads in one process, a GL call lands on an empty libglvnd stub and the
+            // process dies. One reference held for the whole process keeps libEGL loaded.
+            NativeLibrary.Load("libEGL.so.1");
             Thread thread = new Thread(() =>
             {
                 foreach (Action work in gameThreadWork.GetConsumingEnumerable())
