@@ -71,11 +71,14 @@ for font, space in {"SpriteFont2": 240, "SpriteFont3": 40, "SpriteFont5": 35}.it
     readers, at = count(data, 10)
     for _ in range(readers):
         length, at = count(data, at)
-        at += length + 4
-    at = count(data, count(data, count(data, at)[1])[1])[1] + 16  # shared resources, font, texture: format, size, levels
-    at += 4 + struct.unpack_from("<I", data, at)[0]
-    glyphs = struct.unpack_from("<i", data, count(data, at)[1])[0]
-    at = count(data, count(data, at)[1] + 4 + 16 * glyphs)[1]
+        at += length + 4  # a reader's name and version
+    at = count(data, at)[1]  # no shared resources
+    at = count(data, at)[1]  # the SpriteFont's reader
+    at = count(data, at)[1] + 16  # the texture's reader; its format, width, height and levels
+    at += 4 + struct.unpack_from("<I", data, at)[0]  # the texture's pixels
+    at = count(data, at)[1]  # the glyph list's reader
+    at += 4 + 16 * struct.unpack_from("<i", data, at)[0]  # the glyph rectangles
+    at = count(data, at)[1]  # the cropping list's reader: one rectangle a glyph, y second
     for glyph in range(struct.unpack_from("<i", data, at)[0]):
         offset = at + 4 + 16 * glyph + 4
         struct.pack_into("<i", data, offset, struct.unpack_from("<i", data, offset)[0] + space)

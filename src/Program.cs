@@ -1,5 +1,3 @@
-using System;
-
 namespace torrovo
 {
     static class Program
