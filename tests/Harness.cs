@@ -39,23 +39,25 @@ namespace torrovo.Tests
     /// </summary>
     public class TestGame : Game1
     {
-        readonly double speed;
         TimeSpan total;
 
         public TestGame(GameRun run, double speed)
         {
-            this.speed = speed;
+            Speed = speed;
             Components.Add(new Driver(this, run));
         }
 
         protected override void Update(GameTime gameTime)
         {
-            TimeSpan elapsed = TimeSpan.FromTicks((long)(gameTime.ElapsedGameTime.Ticks * speed));
+            TimeSpan elapsed = TimeSpan.FromTicks((long)(gameTime.ElapsedGameTime.Ticks * Speed));
             total += elapsed;
             base.Update(new GameTime(total, elapsed, gameTime.IsRunningSlowly));
             if (AfterUpdate != null)
                 AfterUpdate(this);
         }
+
+        /// <summary>How many times faster than real time the game's time runs.</summary>
+        public double Speed { get; set; }
 
         /// <summary>Called after every Update, on the game's thread, for a test to watch each frame.</summary>
         public Action<TestGame> AfterUpdate { get; set; }
@@ -234,16 +236,24 @@ namespace torrovo.Tests
             });
         }
 
-        /// <summary>Holds a button for some drawn frames, then lets it go for some more.</summary>
-        public void Press(int button, int pad = 0, int held = 4, int released = 4)
+        /// <summary>
+        /// Holds a button for some drawn frames, then lets it go for some more; with until, the held
+        /// frames count from the first drawn frame at which the condition holds.
+        /// </summary>
+        public void Press(int button, int pad = 0, int held = 4, int released = 4, Func<TestGame, bool> until = null)
         {
+            int from = until == null ? 0 : -1;
             Step(i =>
             {
                 if (i == 0)
                     Sdl.SDL_JoystickSetVirtualButton(pads[pad], button, 1);
-                if (i == held)
+                if (from < 0 && until(Game))
+                    from = i;
+                if (from < 0 && i >= 1000)
+                    throw new TimeoutException("The condition to let the button go did not come within 1000 frames");
+                if (from >= 0 && i == from + held)
                     Sdl.SDL_JoystickSetVirtualButton(pads[pad], button, 0);
-                return i >= held + released;
+                return from >= 0 && i >= from + held + released;
             });
         }
 

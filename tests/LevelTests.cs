@@ -136,9 +136,10 @@ namespace torrovo.Tests
         [Fact]
         public void TheTicketScores33ADigitAnd100ForAllThree()
         {
-            using (GameRun run = new GameRun(speed: 10, trial: false))
+            using (GameRun run = new GameRun(trial: false))
             {
                 run.ToLevelSelect();
+                // The ticket is set at real speed, well before the draw 30 game seconds on, then time runs faster.
                 StartLevel(run, 10);
                 Assert.Equal(1, run.Game["Level10ClockOn"]);
                 run.Stick(Pad.LeftY, Pad.Up);
@@ -150,6 +151,7 @@ namespace torrovo.Tests
                 run.Stick(Pad.LeftY, Pad.Up);
                 Assert.Equal(new[] { 8, 6, 9 }, new[] { run.Game["Level10TicketN1"], run.Game["Level10TicketN2"], run.Game["Level10TicketN3"] });
                 Assert.Equal(815, run.Game["Level10ArHpos"]);
+                run.Game.Speed = 10;
 
                 run.Until(g => g["Level10ClockM"] == 3, 400, "the draw");
                 int[] drawn = { run.Game["Level10GenN1"], run.Game["Level10GenN2"], run.Game["Level10GenN3"] };

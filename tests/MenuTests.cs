@@ -75,7 +75,7 @@ namespace torrovo.Tests
                 Assert.Equal(1, run.Game["NotAllowBuy"]);
                 Assert.Equal(0, run.Game["Level3"]);
                 // A second press while the notice shows does not restart its 300 frames.
-                run.Wait(100);
+                run.Until(g => g["NotAllowBuy2"] >= 100, 300, "the notice's 100th frame");
                 run.Press(Pad.A);
                 run.Until(g => g["NotAllowBuy"] == 0, 400, "the end of the notice");
                 Assert.Equal(299, noticeFrames);

@@ -132,28 +132,31 @@ namespace torrovo.Tests
         {
             using (GameRun run = new GameRun())
             {
-                int paused = 0, pauseLength = -1, rateAtEnd = -1;
+                int paused = 0, pauseLength = -1, lastCount = 0, rateAt120 = -1;
+                bool panelInPause = false, movedInPause = false;
                 run.Game.AfterUpdate = g =>
                 {
+                    // The pause's 120th update is the one that takes it2 past 119; its frameRate decides.
+                    if (lastCount == 119 && g["it2"] != 119)
+                        rateAt120 = g["frameRate"];
+                    lastCount = g["it2"];
                     if (g["it3"] == 1)
-                        paused++;
-                    else if (paused > 0 && pauseLength < 0)
                     {
-                        pauseLength = paused;
-                        rateAtEnd = g["frameRate"];
+                        paused++;
+                        panelInPause |= g["BBackOn"] == 1;
+                        movedInPause |= Float(g, "TX1") != 0;
                     }
+                    else if (paused > 0 && pauseLength < 0)
+                        pauseLength = paused;
                 };
                 run.Press(Pad.A);
                 Assert.Equal(1, run.Game["it3"]);
-                run.Until(g => g["BBackOn"] == 1, 200, "the calibration panel");
-                Assert.Equal(1, run.Game["it3"]);
-                run.Press(Pad.DPadUp, held: 6);
-                Assert.Equal(0f, Float(run.Game, "TX1"));
-
-                run.Until(g => g["it3"] == 0, 300, "the end of the pause");
-                Assert.Equal(rateAtEnd >= 60 ? 120 : 240, pauseLength);
-                run.Press(Pad.DPadUp, held: 6);
+                // D-pad up, held from inside the pause, where the panel opens, until the pause ends.
+                run.Press(Pad.DPadUp, until: g => g["it3"] == 0);
+                Assert.True(panelInPause);
+                Assert.False(movedInPause);
                 Assert.True(Float(run.Game, "TX1") < 0);
+                Assert.Equal(rateAt120 >= 60 ? 120 : 240, pauseLength);
             }
         }
 
