@@ -64,16 +64,21 @@ namespace torrovo.Tests
             StartLevel(run, level);
             int score = run.Game["Level" + level + "Score"], targets = 0;
             Assert.Equal(50, score);
+            bool over = false;
             Action<TestGame> check = g =>
             {
-                if (g["Level" + level] == 1 && g["Level" + level + "CountDown"] == 0 && g["Level" + level + "Timer"] == 2)
+                if (over)
+                    return;
+                // The level's last update may still score a new target before the score becomes the result.
+                over = g["FinishedLevel"] == 1;
+                if ((over || g["Level" + level] == 1 && g["Level" + level + "CountDown"] == 0) && g["Level" + level + "Timer"] == 2)
                 {
                     int target = g["RVCNew"];
                     Assert.InRange(target, 80, 119);
                     Assert.Equal(score + Math.Sign(100 - target) * pointBelow100, g["Level" + level + "Score"]);
                     targets++;
                 }
-                if (g["Level" + level] == 1)
+                if (over || g["Level" + level] == 1)
                     score = g["Level" + level + "Score"];
             };
             run.Game.AfterUpdate += check;
