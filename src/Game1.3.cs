@@ -350,7 +350,7 @@ namespace torrovo
                                             // Wait for the WaitHandle to become signaled.
                                             openResult.AsyncWaitHandle.WaitOne();
 
-                                            StorageContainer container = saveDevice.EndOpenContainer(openResult);
+                                            using StorageContainer container = saveDevice.EndOpenContainer(openResult);
 
                                             // Close the wait handle.
                                             openResult.AsyncWaitHandle.Close();
@@ -363,7 +363,7 @@ namespace torrovo
                                                 container.DeleteFile(filename);
 
                                             // Create the file.
-                                            Stream stream = container.CreateFile(filename);
+                                            using Stream stream = container.CreateFile(filename);
 
                                             // Convert the object to XML data and put it in the stream.
                                             XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
@@ -419,7 +419,7 @@ namespace torrovo
 
                                                 if (device.IsConnected)
                                                 {
-                                                    StorageContainer container = device.EndOpenContainer(result);
+                                                    using StorageContainer container = device.EndOpenContainer(result);
 
                                                     // Close the wait handle.
                                                     result.AsyncWaitHandle.Close();
@@ -444,7 +444,7 @@ namespace torrovo
 
                                                     if (device.IsConnected)
                                                     {
-                                                        Stream stream = container.OpenFile(filename, FileMode.Open);
+                                                        using Stream stream = container.OpenFile(filename, FileMode.Open);
 
                                                         // Read the data from the file.
                                                         XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
