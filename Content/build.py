@@ -1,17 +1,17 @@
 #!/usr/bin/env python3
 """Rebuilds the placeholder content in this folder (run from anywhere; needs oggenc and dotnet-mgcb).
 
-Every asset name that LoadContent (src/Game1.2.cs) loads becomes a file at the path the name gives:
+Every asset name that LoadContent (src/Game1.Content.cs) loads becomes a file at the path the name gives:
 - Texture2D: a 4x4 .xnb of one flat, opaque, mid-tone colour, a different one for each asset;
 - Song: a few seconds of silence as .ogg, with the small Song .xnb that points MediaPlayer at it;
 - SpriteFont: built by MGCB from the .spritefont descriptions listed in Content.mgcb; Draw writes
   the big numbers of three fonts at a negative y, for faces that carry space above their glyphs
-  (Game1.4.cs), so that space is added above the DejaVu glyphs of those fonts.
+  (Game1.Draw.cs), so that space is added above the DejaVu glyphs of those fonts.
 """
 import colorsys, os, re, struct, subprocess, wave
 
 here = os.path.dirname(os.path.abspath(__file__))
-source = open(os.path.join(here, "..", "src", "Game1.2.cs")).read()
+source = open(os.path.join(here, "..", "src", "Game1.Content.cs")).read()
 loads = re.findall(r'Content\.Load<(?:[\w.]+\.)?(\w+)>\("([^"]+)"\)', source)
 
 
