@@ -37,10 +37,10 @@ namespace torrovo
             {
                 sbObject.Draw(BlueBackground, new Rectangle((int)((0 * TX + WOS) * TTW), (int)((0 * TX + VOS) * TTH), (int)(1440 * TX * TTW), (int)(900 * TX * TTH)), Color.White);
 
-                // TX1 and B1 are printed as plain numbers on the blue background, one at y = 400
-                // and one at y = 635.
-                sbObject.DrawString(SFObject, TX1.ToString(), new Vector2((450 * TX + WOS) * TTW, (400 * TX + VOS) * TTH), Color.Black, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
-                sbObject.DrawString(SFObject, B1.ToString(), new Vector2((450 * TX + WOS) * TTW, (635 * TX + VOS) * TTH), Color.Black, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
+                // AspectBias and HorizontalShift are printed as plain numbers on the blue
+                // background, one at y = 400 and one at y = 635.
+                sbObject.DrawString(SFObject, AspectBias.ToString(), new Vector2((450 * TX + WOS) * TTW, (400 * TX + VOS) * TTH), Color.Black, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
+                sbObject.DrawString(SFObject, HorizontalShift.ToString(), new Vector2((450 * TX + WOS) * TTW, (635 * TX + VOS) * TTH), Color.Black, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
             }
             if (TitleScreenOn == 1)
             {
@@ -256,13 +256,13 @@ namespace torrovo
                         }
                         // A one-digit value moves 40 to the right (295 instead of 255), keeping
                         // its right edge in line with two-digit values.
-                        if (Level7x4 >= 10)
+                        if (Level7TimeRemaining >= 10)
                         {
-                            sbObject.DrawString(SFObject3, Level7x4.ToString(), new Vector2((255 * TX + WOS) * TTW, (-30 * TX + VOS) * TTH), Color.Red, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject3, Level7TimeRemaining.ToString(), new Vector2((255 * TX + WOS) * TTW, (-30 * TX + VOS) * TTH), Color.Red, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
                         }
-                        if (Level7x4 < 10)
+                        if (Level7TimeRemaining < 10)
                         {
-                            sbObject.DrawString(SFObject3, Level7x4.ToString(), new Vector2((295 * TX + WOS) * TTW, (-30 * TX + VOS) * TTH), Color.Red, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject3, Level7TimeRemaining.ToString(), new Vector2((295 * TX + WOS) * TTW, (-30 * TX + VOS) * TTH), Color.Red, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
                         }
                         // The score shifts the other way: values of 100 and over draw at 295, and
                         // smaller ones at 255.
@@ -293,13 +293,13 @@ namespace torrovo
                         }
                         // Values of 10 and over draw at 255. A one-digit value moves 40 to the
                         // right.
-                        if (Level8x4 >= 10)
+                        if (Level8TimeRemaining >= 10)
                         {
-                            sbObject.DrawString(SFObject3, Level8x4.ToString(), new Vector2((255 * TX + WOS) * TTW, (-30 * TX + VOS) * TTH), Color.Red, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject3, Level8TimeRemaining.ToString(), new Vector2((255 * TX + WOS) * TTW, (-30 * TX + VOS) * TTH), Color.Red, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
                         }
-                        if (Level8x4 < 10)
+                        if (Level8TimeRemaining < 10)
                         {
-                            sbObject.DrawString(SFObject3, Level8x4.ToString(), new Vector2((295 * TX + WOS) * TTW, (-30 * TX + VOS) * TTH), Color.Red, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
+                            sbObject.DrawString(SFObject3, Level8TimeRemaining.ToString(), new Vector2((295 * TX + WOS) * TTW, (-30 * TX + VOS) * TTH), Color.Red, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
                         }
                         // Scores of 100 and over draw at 295, and smaller ones at 255, matching
                         // level 7.
@@ -338,7 +338,7 @@ namespace torrovo
                             if (PyramidCount == 15) { sbObject.Draw(Pyramid15, new Rectangle((int)((270 * TX + WOS) * TTW), (int)((0 * TX + VOS) * TTH), (int)(900 * TX * TTW), (int)(900 * TX * TTH)), Color.White); }
                         }
                         sbObject.Draw(BlackBar, new Rectangle((int)((20 * TX + WOS) * TTW), (int)((20 * TX + VOS) * TTH), (int)(444 * TX * TTW), (int)(97 * TX * TTH)), Color.White);
-                        sbObject.DrawString(SFObject, "Time Remaining " + Level9x4.ToString(), new Vector2((25 * TX + WOS) * TTW, (30 * TX + VOS) * TTH), Color.White, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
+                        sbObject.DrawString(SFObject, "Time Remaining " + Level9TimeRemaining.ToString(), new Vector2((25 * TX + WOS) * TTW, (30 * TX + VOS) * TTH), Color.White, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
                         sbObject.DrawString(SFObject, "Accuracy " + Level9Score.ToString() + "%", new Vector2((25 * TX + WOS) * TTW, (65 * TX + VOS) * TTH), Color.White, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1);
                         // This draws after the status bar, so the countdown sits on top of it.
                         if (Level9CountDown > 0) { sbObject.DrawString(SFObject2, Level9CountDown.ToString(), new Vector2((560 * TX + WOS) * TTW, (0 * TX + VOS) * TTH), Color.DarkGreen, 0, new Vector2(0), 1.0f * TX, SpriteEffects.None, 1); }
@@ -404,11 +404,11 @@ namespace torrovo
                         sbObject.Draw(Finished, new Rectangle((int)((-50 * TX + WOS) * TTW), (int)((-50 * TX + VOS) * TTH), (int)(1540 * TX * TTW), (int)(1000 * TX * TTH)), Color.White);
                         if (ScoreL1 == 1)
                         {
-                            // SSP1 is one latch shared by all ten charts. The starting point
-                            // shifts left by 25 exactly once, when a chart first has more than 38
-                            // bars. This runs inside Draw, so it happens on the first frame the
-                            // condition holds, whichever level's chart is showing.
-                            if (CurrentWhiteBarL1 > 38) { if (SSP1 == 0) { ScoreStartingPointL1 -= 25; SSP1 = 1; } }
+                            // ChartShifted is one latch shared by all ten charts. The starting
+                            // point shifts left by 25 exactly once, when a chart first has more
+                            // than 38 bars. This runs inside Draw, so it happens on the first frame
+                            // the condition holds, whichever level's chart is showing.
+                            if (CurrentWhiteBarL1 > 38) { if (ChartShifted == 0) { ScoreStartingPointL1 -= 25; ChartShifted = 1; } }
                             // The bound is inclusive of CurrentWhiteBarL1, so Level1Array must
                             // hold at least CurrentWhiteBarL1 + 1 entries.
                             for (int WB = 0; WB < CurrentWhiteBarL1 + 1; WB++)
@@ -422,9 +422,9 @@ namespace torrovo
                         }
                         if (ScoreL2 == 1)
                         {
-                            // This shares the SSP1 latch with every other level's chart, so only
-                            // the first chart to pass 38 bars gets shifted.
-                            if (CurrentWhiteBarL2 > 38) { if (SSP1 == 0) { ScoreStartingPointL2 -= 25; SSP1 = 1; } }
+                            // This shares the ChartShifted latch with every other level's chart, so
+                            // only the first chart to pass 38 bars gets shifted.
+                            if (CurrentWhiteBarL2 > 38) { if (ChartShifted == 0) { ScoreStartingPointL2 -= 25; ChartShifted = 1; } }
                             for (int WB = 0; WB < CurrentWhiteBarL2 + 1; WB++)
                             {
                                 // Same baseline rule as level 1: the bar top is 257 minus the
@@ -434,8 +434,8 @@ namespace torrovo
                         }
                         if (ScoreL3 == 1)
                         {
-                            // This shares the SSP1 latch with every other level's chart.
-                            if (CurrentWhiteBarL3 > 38) { if (SSP1 == 0) { ScoreStartingPointL3 -= 25; SSP1 = 1; } }
+                            // This shares the ChartShifted latch with every other level's chart.
+                            if (CurrentWhiteBarL3 > 38) { if (ChartShifted == 0) { ScoreStartingPointL3 -= 25; ChartShifted = 1; } }
                             for (int WB = 0; WB < CurrentWhiteBarL3 + 1; WB++)
                             {
                                 if (Level3Array[WB] > 0) sbObject.Draw(WhiteBar, new Rectangle((int)((ScoreStartingPointL3 + (WB * 25) * TX + WOS) * TTW), (int)(((257 - Level3Array[WB]) * TX + VOS) * TTH), (int)(20 * TX * TTW), (int)((Level3Array[WB]) * TX * TTH)), Color.White);
@@ -443,8 +443,8 @@ namespace torrovo
                         }
                         if (ScoreL4 == 1)
                         {
-                            // This shares the SSP1 latch with every other level's chart.
-                            if (CurrentWhiteBarL4 > 38) { if (SSP1 == 0) { ScoreStartingPointL4 -= 25; SSP1 = 1; } }
+                            // This shares the ChartShifted latch with every other level's chart.
+                            if (CurrentWhiteBarL4 > 38) { if (ChartShifted == 0) { ScoreStartingPointL4 -= 25; ChartShifted = 1; } }
                             for (int WB = 0; WB < CurrentWhiteBarL4 + 1; WB++)
                             {
                                 if (Level4Array[WB] > 0) sbObject.Draw(WhiteBar, new Rectangle((int)((ScoreStartingPointL4 + (WB * 25) * TX + WOS) * TTW), (int)(((257 - Level4Array[WB]) * TX + VOS) * TTH), (int)(20 * TX * TTW), (int)((Level4Array[WB]) * TX * TTH)), Color.White);
@@ -452,8 +452,8 @@ namespace torrovo
                         }
                         if (ScoreL5 == 1)
                         {
-                            // This shares the SSP1 latch with every other level's chart.
-                            if (CurrentWhiteBarL5 > 38) { if (SSP1 == 0) { ScoreStartingPointL5 -= 25; SSP1 = 1; } }
+                            // This shares the ChartShifted latch with every other level's chart.
+                            if (CurrentWhiteBarL5 > 38) { if (ChartShifted == 0) { ScoreStartingPointL5 -= 25; ChartShifted = 1; } }
                             for (int WB = 0; WB < CurrentWhiteBarL5 + 1; WB++)
                             {
                                 if (Level5Array[WB] > 0) sbObject.Draw(WhiteBar, new Rectangle((int)((ScoreStartingPointL5 + (WB * 25) * TX + WOS) * TTW), (int)(((257 - Level5Array[WB]) * TX + VOS) * TTH), (int)(20 * TX * TTW), (int)((Level5Array[WB]) * TX * TTH)), Color.White);
@@ -461,8 +461,8 @@ namespace torrovo
                         }
                         if (ScoreL6 == 1)
                         {
-                            // This shares the SSP1 latch with every other level's chart.
-                            if (CurrentWhiteBarL6 > 38) { if (SSP1 == 0) { ScoreStartingPointL6 -= 25; SSP1 = 1; } }
+                            // This shares the ChartShifted latch with every other level's chart.
+                            if (CurrentWhiteBarL6 > 38) { if (ChartShifted == 0) { ScoreStartingPointL6 -= 25; ChartShifted = 1; } }
                             for (int WB = 0; WB < CurrentWhiteBarL6 + 1; WB++)
                             {
                                 if (Level6Array[WB] > 0) sbObject.Draw(WhiteBar, new Rectangle((int)((ScoreStartingPointL6 + (WB * 25) * TX + WOS) * TTW), (int)(((257 - Level6Array[WB]) * TX + VOS) * TTH), (int)(20 * TX * TTW), (int)((Level6Array[WB]) * TX * TTH)), Color.White);
@@ -470,8 +470,8 @@ namespace torrovo
                         }
                         if (ScoreL7 == 1)
                         {
-                            // This shares the SSP1 latch with every other level's chart.
-                            if (CurrentWhiteBarL7 > 38) { if (SSP1 == 0) { ScoreStartingPointL7 -= 25; SSP1 = 1; } }
+                            // This shares the ChartShifted latch with every other level's chart.
+                            if (CurrentWhiteBarL7 > 38) { if (ChartShifted == 0) { ScoreStartingPointL7 -= 25; ChartShifted = 1; } }
                             for (int WB = 0; WB < CurrentWhiteBarL7 + 1; WB++)
                             {
                                 if (Level7Array[WB] > 0) sbObject.Draw(WhiteBar, new Rectangle((int)((ScoreStartingPointL7 + (WB * 25) * TX + WOS) * TTW), (int)(((257 - Level7Array[WB]) * TX + VOS) * TTH), (int)(20 * TX * TTW), (int)((Level7Array[WB]) * TX * TTH)), Color.White);
@@ -479,8 +479,8 @@ namespace torrovo
                         }
                         if (ScoreL8 == 1)
                         {
-                            // This shares the SSP1 latch with every other level's chart.
-                            if (CurrentWhiteBarL8 > 38) { if (SSP1 == 0) { ScoreStartingPointL8 -= 25; SSP1 = 1; } }
+                            // This shares the ChartShifted latch with every other level's chart.
+                            if (CurrentWhiteBarL8 > 38) { if (ChartShifted == 0) { ScoreStartingPointL8 -= 25; ChartShifted = 1; } }
                             for (int WB = 0; WB < CurrentWhiteBarL8 + 1; WB++)
                             {
                                 if (Level8Array[WB] > 0) sbObject.Draw(WhiteBar, new Rectangle((int)((ScoreStartingPointL8 + (WB * 25) * TX + WOS) * TTW), (int)(((257 - Level8Array[WB]) * TX + VOS) * TTH), (int)(20 * TX * TTW), (int)((Level8Array[WB]) * TX * TTH)), Color.White);
@@ -488,8 +488,8 @@ namespace torrovo
                         }
                         if (ScoreL9 == 1)
                         {
-                            // This shares the SSP1 latch with every other level's chart.
-                            if (CurrentWhiteBarL9 > 38) { if (SSP1 == 0) { ScoreStartingPointL9 -= 25; SSP1 = 1; } }
+                            // This shares the ChartShifted latch with every other level's chart.
+                            if (CurrentWhiteBarL9 > 38) { if (ChartShifted == 0) { ScoreStartingPointL9 -= 25; ChartShifted = 1; } }
                             for (int WB = 0; WB < CurrentWhiteBarL9 + 1; WB++)
                             {
                                 if (Level9Array[WB] > 0) sbObject.Draw(WhiteBar, new Rectangle((int)((ScoreStartingPointL9 + (WB * 25) * TX + WOS) * TTW), (int)(((257 - Level9Array[WB]) * TX + VOS) * TTH), (int)(20 * TX * TTW), (int)((Level9Array[WB]) * TX * TTH)), Color.White);
@@ -497,8 +497,8 @@ namespace torrovo
                         }
                         if (ScoreL10 == 1)
                         {
-                            // This shares the SSP1 latch with every other level's chart.
-                            if (CurrentWhiteBarL10 > 38) { if (SSP1 == 0) { ScoreStartingPointL10 -= 25; SSP1 = 1; } }
+                            // This shares the ChartShifted latch with every other level's chart.
+                            if (CurrentWhiteBarL10 > 38) { if (ChartShifted == 0) { ScoreStartingPointL10 -= 25; ChartShifted = 1; } }
                             for (int WB = 0; WB < CurrentWhiteBarL10 + 1; WB++)
                             {
                                 if (Level10Array[WB] > 0) sbObject.Draw(WhiteBar, new Rectangle((int)((ScoreStartingPointL10 + (WB * 25) * TX + WOS) * TTW), (int)(((257 - Level10Array[WB]) * TX + VOS) * TTH), (int)(20 * TX * TTW), (int)((Level10Array[WB]) * TX * TTH)), Color.White);
@@ -606,12 +606,12 @@ namespace torrovo
 
             // This overlay sits outside the GameOn and TitleScreenOn gates, so it appears on top
             // of whatever screen is active, including the title.
-            if (it3 == 1) sbObject.Draw(saveload, new Rectangle((int)((320 * TX + WOS) * TTW), (int)((360 * TX + VOS) * TTH), (int)(800 * TX * TTW), (int)(335 * TX * TTH)), Color.White);
+            if (StoragePauseOn == 1) sbObject.Draw(saveload, new Rectangle((int)((320 * TX + WOS) * TTW), (int)((360 * TX + VOS) * TTH), (int)(800 * TX * TTW), (int)(335 * TX * TTH)), Color.White);
 
             // The notice box is drawn over every screen, including the title, because it sits
             // outside the GameOn gate. NewNotSInSwitch is set here every frame, so it is 1 only on
             // frames where the notice was actually drawn.
-            if (NotSOn == 1 && Not1 == 0)
+            if (NotSOn == 1 && PlayWithoutStorage == 0)
             {
                 sbObject.Draw(GreenBox, new Rectangle((int)((310 * TX + WOS) * TTW), (int)((150 * TX + VOS) * TTH), (int)(800 * TX * TTW), (int)(600 * TX * TTH)), Color.White);
                 sbObject.Draw(NotS, new Rectangle((int)((310 * TX + WOS) * TTW), (int)((150 * TX + VOS) * TTH), (int)(800 * TX * TTW), (int)(600 * TX * TTH)), Color.White);

@@ -30,13 +30,13 @@ namespace torrovo
             // stored pad states hold still.
             if (!Guide.IsVisible) // fixes our pause
             {
-                if (it3 == 0) {
+                if (StoragePauseOn == 0) {
                     if (TurnInputOff == 0) {
-                        // gamepadstate1 is refreshed only when there is no storage pause (it3 ==
-                        // 0) and no input hold (TurnInputOff == 0). Otherwise the body of the
-                        // frame sees the same pad state as the frame before. Throughout Update, "1
-                        // down, 2 up" means the button was pressed this frame, and "2 down, 1 up"
-                        // means it was released this frame.
+                        // gamepadstate1 is refreshed only when there is no storage pause
+                        // (StoragePauseOn == 0) and no input hold (TurnInputOff == 0). Otherwise
+                        // the body of the frame sees the same pad state as the frame before.
+                        // Throughout Update, "1 down, 2 up" means the button was pressed this
+                        // frame, and "2 down, 1 up" means it was released this frame.
                         gamepadstate1 = GamePad.GetState(PlayerIndexT1);
                     }
                 } NewTimeGT = gameTime.TotalGameTime.Seconds;
@@ -120,14 +120,14 @@ namespace torrovo
                 }
 
                 // With no profile, holding B on the chosen pad (down in both this frame's and the
-                // last frame's state) latches Not1. The game then goes on without storage, with
-                // NotSOn still 1.
-                if (NotSOn == 1 && Not1 == 0)
+                // last frame's state) latches PlayWithoutStorage. The game then goes on without
+                // storage, with NotSOn still 1.
+                if (NotSOn == 1 && PlayWithoutStorage == 0)
                 {
                     if (gamepadstate1.IsButtonDown(Buttons.B)) {
                         if (gamepadstate2.IsButtonDown(Buttons.B)) {
                             NotSOn = 1;
-                            Not1 = 1;
+                            PlayWithoutStorage = 1;
                         }
                     }
                 }
@@ -135,19 +135,19 @@ namespace torrovo
                 
                 if (ScreenSizeScreenCounter == 100)
                 {
-                    #region T1000 and MainScreenOn == 1 (Shows Title Screen)
+                    #region CalibrationDone and MainScreenOn == 1 (Shows Title Screen)
 
-                    // At 100, a saved calibration (T1000 = 1) leads to the title screen. These
-                    // checks stop once LastLevel has been set by a later screen.
-                    if (T1000 == 1 && PressAOn == 0 && Not1 == 1 && LastLevel == 0 || T1000 == 1 && PressAOn == 0 && NotSOn == 0 && LastLevel == 0)
+                    // At 100, a saved calibration (CalibrationDone = 1) leads to the title screen.
+                    // These checks stop once LastLevel has been set by a later screen.
+                    if (CalibrationDone == 1 && PressAOn == 0 && PlayWithoutStorage == 1 && LastLevel == 0 || CalibrationDone == 1 && PressAOn == 0 && NotSOn == 0 && LastLevel == 0)
                     {
-                        if (it3 == 0)
+                        if (StoragePauseOn == 0)
                             TitleScreenOn = 1;
                     }
 
                     // Without a saved calibration, the calibration panel opens first. This repeats
-                    // on every start until Start in the panel saves T1000 = 1.
-                    if (T1000 == 0 && PressAOn == 0 && Not1 == 1 && LastLevel == 0 || T1000 == 0 && PressAOn == 0 && NotSOn == 0 && LastLevel == 0)
+                    // on every start until Start in the panel saves CalibrationDone = 1.
+                    if (CalibrationDone == 0 && PressAOn == 0 && PlayWithoutStorage == 1 && LastLevel == 0 || CalibrationDone == 0 && PressAOn == 0 && NotSOn == 0 && LastLevel == 0)
                     {
                         BBackOn = 1;
                     }
@@ -157,7 +157,7 @@ namespace torrovo
 
                 // The counter reaches 100 about 100 frames after a pad is chosen and either a
                 // profile is present or B was held. The blocks above wait for it.
-                if (PressAOn == 0 && ScreenSizeScreenCounter < 100 && Not1 == 1 || PressAOn == 0 && ScreenSizeScreenCounter < 100 && NotSOn == 0)
+                if (PressAOn == 0 && ScreenSizeScreenCounter < 100 && PlayWithoutStorage == 1 || PressAOn == 0 && ScreenSizeScreenCounter < 100 && NotSOn == 0)
                 {
                     ScreenSizeScreenCounter++;
                 }
@@ -196,39 +196,40 @@ namespace torrovo
                 }
 
                 // fix for screen size scaling
-                TT3 = graphics.PreferredBackBufferWidth;                
-                TT4 = graphics.PreferredBackBufferHeight;
+                BackBufferWidth = graphics.PreferredBackBufferWidth;                
+                BackBufferHeight = graphics.PreferredBackBufferHeight;
                 TTH = 1.0f;
                 TTW = 1.0f;
 
-                // HD is the back-buffer aspect ratio plus the calibration bias TX1. The layout is
-                // authored on a 1440x900 canvas (ratio 1.6). TX scales canvas units to screen
-                // pixels, VOS and WOS centre the scaled canvas, and B1 adds a horizontal shift on
-                // top.
-                HD = TT3 / TT4 + TX1;
+                // AspectRatio is the back-buffer aspect ratio plus the calibration bias AspectBias.
+                // The layout is authored on a 1440x900 canvas (ratio 1.6). TX scales canvas units
+                // to screen pixels, VOS and WOS centre the scaled canvas, and HorizontalShift adds
+                // a horizontal shift on top.
+                AspectRatio = BackBufferWidth / BackBufferHeight + AspectBias;
 
-                // At a ratio of 1.6 or narrower, the canvas is fitted to the screen width and TX
-                // is TT3 / 1440; the *100 and /100 cancel. Example, 640x480 with no bias: TX ≈
-                // 0.444, VOS = (480 - 400) / 2 = 40, WOS = 0 + B1.
-                if (HD <= 1.6)
+                // At a ratio of 1.6 or narrower, the canvas is fitted to the screen width and TX is
+                // BackBufferWidth / 1440; the *100 and /100 cancel. Example, 640x480 with no bias:
+                // TX ≈ 0.444, VOS = (480 - 400) / 2 = 40, WOS = 0 + HorizontalShift.
+                if (AspectRatio <= 1.6)
                 {                                       
-                    TX = TT3 * 100 / 1440 / 100;
-                    VOS = (TT4 - 900 * TX) / 2;                     
-                    WOS = (TT3 - 1440 * TX) / 2 + B1;
+                    TX = BackBufferWidth * 100 / 1440 / 100;
+                    VOS = (BackBufferHeight - 900 * TX) / 2;                     
+                    WOS = (BackBufferWidth - 1440 * TX) / 2 + HorizontalShift;
                                    
                 }
 
-                // Wider than 1.6, only 1.6 / HD of the real width is used, so the canvas is fitted
-                // to the height. Example, 1280x720 with TX1 = 0: HD ≈ 1.778, SB = 0.9, JK = 1152,
-                // TX = 0.8, VOS = 0, WOS = 64 + B1. Because TX1 feeds HD, raising it in this
-                // branch narrows the fitted width and shrinks the picture.
-                if (HD > 1.6)
+                // Wider than 1.6, only 1.6 / AspectRatio of the real width is used, so the canvas
+                // is fitted to the height. Example, 1280x720 with AspectBias = 0: AspectRatio ≈
+                // 1.778, FittedShare = 0.9, FittedWidth = 1152, TX = 0.8, VOS = 0, WOS = 64 +
+                // HorizontalShift. Because AspectBias feeds AspectRatio, raising it in this branch
+                // narrows the fitted width and shrinks the picture.
+                if (AspectRatio > 1.6)
                 {
-                    SB = 160 / HD / 100;
-                    JK = SB * TT3; 
-                    TX = JK * 100 / 1440 / 100; 
-                    VOS = (TT4 - 900 * TX) / 2;                     
-                    WOS = (TT3 - 1440 * TX) / 2 + B1;                
+                    FittedShare = 160 / AspectRatio / 100;
+                    FittedWidth = FittedShare * BackBufferWidth; 
+                    TX = FittedWidth * 100 / 1440 / 100; 
+                    VOS = (BackBufferHeight - 900 * TX) / 2;                     
+                    WOS = (BackBufferWidth - 1440 * TX) / 2 + HorizontalShift;                
                 }
 
                 #region Main Control Panel and Exiting
@@ -237,36 +238,37 @@ namespace torrovo
                 {
                     #region Screen Position Panel
 
-                    // Each frame the direction is held, TX1 moves by 0.005 and B1 by 0.1 pixel, so
-                    // one second of holding at 60 frames per second moves B1 by 6 pixels. Up
-                    // lowers TX1, which enlarges the picture on wide screens.
+                    // Each frame the direction is held, AspectBias moves by 0.005 and
+                    // HorizontalShift by 0.1 pixel, so one second of holding at 60 frames per
+                    // second moves HorizontalShift by 6 pixels. Up lowers AspectBias, which
+                    // enlarges the picture on wide screens.
                     if (gamepadstate1.IsButtonDown(Buttons.DPadUp) || gamepadstate1.ThumbSticks.Left.Y > 0.2f)
                     {
-                        TX1 = TX1 - .005f;
+                        AspectBias = AspectBias - .005f;
                     }
 
                     if (gamepadstate1.IsButtonDown(Buttons.DPadDown) || gamepadstate1.ThumbSticks.Left.Y < -0.2f)
                     {
-                        TX1 = TX1 + .005f;
+                        AspectBias = AspectBias + .005f;
                     }
 
                     if (gamepadstate1.IsButtonDown(Buttons.DPadRight) || gamepadstate1.ThumbSticks.Left.X > 0.2f)
                     {
-                        B1 = B1 + 0.1f;
+                        HorizontalShift = HorizontalShift + 0.1f;
                     }
 
                     if (gamepadstate1.IsButtonDown(Buttons.DPadLeft) || gamepadstate1.ThumbSticks.Left.X < -0.2f)
                     {
-                        B1 = B1 - 0.1f;
+                        HorizontalShift = HorizontalShift - 0.1f;
                     }
 
-                    // Start closes the panel, marks calibration as done (T1000 = 1, the value that
-                    // is saved) and opens the storage selector. The write itself happens on a
-                    // later frame, once the selector completes.
+                    // Start closes the panel, marks calibration as done (CalibrationDone = 1, the
+                    // value that is saved) and opens the storage selector. The write itself happens
+                    // on a later frame, once the selector completes.
                     if (GamePad.GetState(PlayerIndexT1).Buttons.Start == ButtonState.Pressed)
                     {
                         BBackOn = 0;
-                        T1000 = 1;
+                        CalibrationDone = 1;
 
                         #region Save
                         // The selector opens only for a signed-in gamer on the chosen pad while
@@ -301,12 +303,12 @@ namespace torrovo
                     // preset pair instead of zeros.
                     if (GamePad.GetState(PlayerIndexT1).Buttons.Y == ButtonState.Pressed)
                     {
-                        TX1 = 0;
-                        B1 = 0;
+                        AspectBias = 0;
+                        HorizontalShift = 0;
                         if (graphics.GraphicsDevice.DisplayMode.Height == 480)
                         {
-                            B1 = -80.99934f;
-                            TX1 = 0.3349998f;
+                            HorizontalShift = -80.99934f;
+                            AspectBias = 0.3349998f;
                         }
                     }
 
@@ -333,12 +335,12 @@ namespace torrovo
                                 {
                                     if (saveDevice.IsConnected)
                                     {
-                                        // Only the calibration (TX1 and B1) and the
-                                        // calibration-done flag T1000 are written. Scores and
-                                        // level history are not part of the saved data.
-                                        TData.SS1 = TX1;
-                                        TData.SS2 = B1;
-                                        TData.T1001 = T1000;
+                                        // Only the calibration (AspectBias and HorizontalShift) and
+                                        // the calibration-done flag CalibrationDone are written.
+                                        // Scores and level history are not part of the saved data.
+                                        SaveData.SS1 = AspectBias;
+                                        SaveData.SS2 = HorizontalShift;
+                                        SaveData.T1001 = CalibrationDone;
 
                                         // Open a storage container.
                                         if (saveDevice.IsConnected)
@@ -367,7 +369,7 @@ namespace torrovo
 
                                             // Convert the object to XML data and put it in the stream.
                                             XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
-                                            serializer.Serialize(stream, TData);
+                                            serializer.Serialize(stream, SaveData);
 
                                             // Close the file.
                                             stream.Close();
@@ -388,22 +390,22 @@ namespace torrovo
                         }
 
                         #region Load Games
-                        // A load is requested once a signed-in pad has been picked at start. iii1
-                        // makes sure BeginShowSelector is called only once for it; later frames
-                        // only poll result.
+                        // A load is requested once a signed-in pad has been picked at start.
+                        // LoadSelectorOpen makes sure BeginShowSelector is called only once for it;
+                        // later frames only poll result.
                         if (GameLoadRequested)
                             {
                                 try
                                 {
-                                    if (iii1 == 0)
+                                    if (LoadSelectorOpen == 0)
                                     {
                                         result = StorageDevice.BeginShowSelector(PlayerIndexT1, null, null);
-                                        iii1 = 1;
+                                        LoadSelectorOpen = 1;
                                     }
 
                                     if (result.IsCompleted)
                                     {
-                                        iii1 = 0;
+                                        LoadSelectorOpen = 0;
                                         device = StorageDevice.EndShowSelector(result);
                                         if (device != null && device.IsConnected)
                                         {
@@ -448,7 +450,7 @@ namespace torrovo
 
                                                         // Read the data from the file.
                                                         XmlSerializer serializer = new XmlSerializer(typeof(SaveGameData));
-                                                        TData = (SaveGameData)serializer.Deserialize(stream);
+                                                        SaveData = (SaveGameData)serializer.Deserialize(stream);
 
                                                         // Close the file.
                                                         stream.Close();
@@ -467,9 +469,9 @@ namespace torrovo
                                         {
                                             #region Set Games
 
-                                            TX1 = TData.SS1;
-                                            B1 = TData.SS2;
-                                            T1000 = TData.T1001;
+                                            AspectBias = SaveData.SS1;
+                                            HorizontalShift = SaveData.SS2;
+                                            CalibrationDone = SaveData.T1001;
 
                                             #endregion
                                         }
@@ -506,69 +508,69 @@ namespace torrovo
                         {
                             #region Music and Button stuff
 
-                            // A song plays only if its MRemember flag is clear, so each round
-                            // plays every song once. If the draw hits a song that has already
-                            // played, nothing starts, but MuTemp is still set. The next draw then
-                            // waits for the next "Stopped" sample, up to 120 frames later.
+                            // A song plays only if its MRemember flag is clear, so each round plays
+                            // every song once. If the draw hits a song that has already played,
+                            // nothing starts, but SongDrawn is still set. The next draw then waits
+                            // for the next "Stopped" sample, up to 120 frames later.
                             if (MusicOn == 1)
                             {
-                                if (MuTemp == 0)
+                                if (SongDrawn == 0)
                                 {
                                     MusicShuffler = new Random();
                                     // Next(1, 6) gives 1 to 5, one number per song.
-                                    MShuff = MusicShuffler.Next(1, 6);
+                                    SongDraw = MusicShuffler.Next(1, 6);
 
-                                    if (MShuff == 1 && MRemember1 == 0)
+                                    if (SongDraw == 1 && MRemember1 == 0)
                                     {
                                         MediaPlayer.Play(Song1);
                                         MRemember1 = 1;
-                                        // TestS is set to "Playing" right away, so a "Stopped"
+                                        // MusicState is set to "Playing" right away, so a "Stopped"
                                         // left over from the last sample cannot trigger another
                                         // draw before the next real sample.
-                                        TestS = "Playing";
+                                        MusicState = "Playing";
                                     }
 
-                                    if (MShuff == 2 && MRemember2 == 0)
+                                    if (SongDraw == 2 && MRemember2 == 0)
                                     {
                                         MediaPlayer.Play(Song2);
                                         MRemember2 = 1;
-                                        TestS = "Playing";
+                                        MusicState = "Playing";
                                     }
-                                    if (MShuff == 3 && MRemember3 == 0)
+                                    if (SongDraw == 3 && MRemember3 == 0)
                                     {
                                         MediaPlayer.Play(Song3);
                                         MRemember3 = 1;
-                                        TestS = "Playing";
+                                        MusicState = "Playing";
                                     }
-                                    if (MShuff == 4 && MRemember4 == 0)
+                                    if (SongDraw == 4 && MRemember4 == 0)
                                     {
                                         MediaPlayer.Play(Song4);
                                         MRemember4 = 1;
-                                        TestS = "Playing";
+                                        MusicState = "Playing";
                                     }
 
-                                    if (MShuff == 5 && MRemember5 == 0)
+                                    if (SongDraw == 5 && MRemember5 == 0)
                                     {
                                         MediaPlayer.Play(Song5);
                                         MRemember5 = 1;
-                                        TestS = "Playing";
+                                        MusicState = "Playing";
                                     }
                                    
-                                    MuTemp = 1;
+                                    SongDrawn = 1;
                                 }
 
                                 // MediaPlayer.State is sampled only once every 120 frames, into
-                                // TestS. The stop checks below act on that sample, not on the live
-                                // state.
-                                if (MusicFix1 == 120)
+                                // MusicState. The stop checks below act on that sample, not on the
+                                // live state.
+                                if (MusicStateTimer == 120)
                                 {
-                                    TestS = MediaPlayer.State.ToString(); MusicFix1 = 0;
-                                } MusicFix1++;
+                                    MusicState = MediaPlayer.State.ToString(); MusicStateTimer = 0;
+                                } MusicStateTimer++;
 
 
                                 // After all five songs have played and playback has stopped, the
                                 // flags clear, so the next round of draws can pick any song again.
-                                if (MRemember1 == 1 && MRemember2 == 1 && MRemember3 == 1 && MRemember4 == 1 && MRemember5 == 1 && TestS == "Stopped")
+                                if (MRemember1 == 1 && MRemember2 == 1 && MRemember3 == 1 && MRemember4 == 1 && MRemember5 == 1 && MusicState == "Stopped")
                                 {
                                     MRemember1 = 0;
                                     MRemember2 = 0;
@@ -577,9 +579,9 @@ namespace torrovo
                                     MRemember5 = 0;
                                 }
 
-                                if (TestS == "Stopped")
+                                if (MusicState == "Stopped")
                                 {
-                                    MuTemp = 0;
+                                    SongDrawn = 0;
                                 }
                             }
 
@@ -717,23 +719,23 @@ namespace torrovo
 
                             #region New P1/P2 Buttons
 
-                            // Stick up or down arms a one-step carousel turn (Q1 for up, Q2 for
-                            // down). Only one can be armed at a time, and TQ1 must have run out.
-                            // The turn itself starts on a later test that also sees the stick held
-                            // in the previous pad state.
-                            if (gamepadstate1.ThumbSticks.Left.Y > 0.2f && Q2 == 0 && Q1 == 0 && TQ1 == 0)
+                            // Stick up or down arms a one-step carousel turn (MenuTurnUp for up,
+                            // MenuTurnDown for down). Only one can be armed at a time, and
+                            // MenuTurnTimer must have run out. The turn itself starts on a later
+                            // test that also sees the stick held in the previous pad state.
+                            if (gamepadstate1.ThumbSticks.Left.Y > 0.2f && MenuTurnDown == 0 && MenuTurnUp == 0 && MenuTurnTimer == 0)
                             {
-                                Q1 = 1;
+                                MenuTurnUp = 1;
 
                             }
-                            if (gamepadstate1.ThumbSticks.Left.Y < -0.2f && Q1 == 0 && Q2 == 0 && TQ1 == 0)
+                            if (gamepadstate1.ThumbSticks.Left.Y < -0.2f && MenuTurnUp == 0 && MenuTurnDown == 0 && MenuTurnTimer == 0)
                             {
-                                Q2 = 1;
+                                MenuTurnDown = 1;
 
                             }
 
                             #region P1
-                            if (Q1 == 1) // up
+                            if (MenuTurnUp == 1) // up
                             {
                                 #region SSStart
 
@@ -744,9 +746,9 @@ namespace torrovo
                                 {
                                     if (SSOptionsOn == 0)
                                     {
-                                        if (gamepadstate2.ThumbSticks.Left.Y > 0.2f && TQ1 == 0)
+                                        if (gamepadstate2.ThumbSticks.Left.Y > 0.2f && MenuTurnTimer == 0)
                                         {
-                                            TQ1 = 1; SSStartFlyUp = 1;
+                                            MenuTurnTimer = 1; SSStartFlyUp = 1;
                                             SSOptionsOn = 1;
                                             // The incoming item starts small at the lower right
                                             // (465x61 at 819,911) and grows to full size (633x187
@@ -819,7 +821,7 @@ namespace torrovo
                                 if (StartVPos < -10 && StartHPos < -10)
                                 {
                                     SSStartOn = 0; SSStartFlyUp = 0; SSOptionsOn = 1; StartHPos = 399; StartVPos = 491; StartWide = 633; StartHeight = 187;
-                                    Q1 = 0;
+                                    MenuTurnUp = 0;
                                 }
                                 #endregion
 
@@ -831,9 +833,9 @@ namespace torrovo
                                     SSStartSelectable = 0; SSLoadGameSelectable = 0; SSSaveGameSelectable = 0; SSOptionsSelectable = 1; SSExitSelectable = 0;
                                     if (SSExitOn == 0)
                                     {
-                                        if (gamepadstate2.ThumbSticks.Left.Y > 0.2f && TQ1 == 0)
+                                        if (gamepadstate2.ThumbSticks.Left.Y > 0.2f && MenuTurnTimer == 0)
                                         {
-                                            TQ1 = 1; SSOptionsFlyUp = 1;
+                                            MenuTurnTimer = 1; SSOptionsFlyUp = 1;
                                             SSExitOn = 1;
                                             ExitWide = 465;
                                             ExitHeight = 61;
@@ -889,7 +891,7 @@ namespace torrovo
                                 if (OptionsVPos < -10 && OptionsHPos < -10)
                                 {
                                     SSOptionsOn = 0; SSOptionsFlyUp = 0; SSExitOn = 1; OptionsHPos = 399; OptionsVPos = 491; OptionsWide = 633; OptionsHeight = 187;
-                                    Q1 = 0;
+                                    MenuTurnUp = 0;
                                 }
 
                                 #endregion
@@ -903,9 +905,9 @@ namespace torrovo
                                     SSStartSelectable = 0; SSLoadGameSelectable = 0; SSSaveGameSelectable = 0; SSOptionsSelectable = 0; SSExitSelectable = 1;
                                     if (SSStartOn == 0)
                                     {
-                                        if (gamepadstate2.ThumbSticks.Left.Y > 0.2f && TQ1 == 0)
+                                        if (gamepadstate2.ThumbSticks.Left.Y > 0.2f && MenuTurnTimer == 0)
                                         {
-                                            TQ1 = 1; SSExitFlyUp = 1;
+                                            MenuTurnTimer = 1; SSExitFlyUp = 1;
                                             SSStartOn = 1;
                                             SSStartSelectable = 1; SSLoadGameSelectable = 0; SSSaveGameSelectable = 0; SSOptionsSelectable = 0; SSExitSelectable = 0;
                                             StartWide = 465;
@@ -961,7 +963,7 @@ namespace torrovo
 
                                 if (ExitVPos < -10 && ExitHPos < -10)
                                 {
-                                    SSExitOn = 0; SSExitFlyUp = 0; SSStartOn = 1; ExitWide = 465; ExitHeight = 61; ExitVPos = 911; ExitHPos = 819; Q1 = 0;
+                                    SSExitOn = 0; SSExitFlyUp = 0; SSStartOn = 1; ExitWide = 465; ExitHeight = 61; ExitVPos = 911; ExitHPos = 819; MenuTurnUp = 0;
                                 }
 
                                 #endregion
@@ -974,7 +976,7 @@ namespace torrovo
                             // frame, reaching 399 after 65 frames and 491 after 66. Width grows 7
                             // and height 3 per frame; both hit their clamps at 633x187 a few
                             // frames earlier.
-                            if (Q2 == 1) // down
+                            if (MenuTurnDown == 1) // down
                             {
                                 #region SS Exit
 
@@ -982,9 +984,9 @@ namespace torrovo
                                 {
                                     if (SSStartOn == 0)
                                     {
-                                        if (gamepadstate2.ThumbSticks.Left.Y < -0.2f && TQ1 == 0)
+                                        if (gamepadstate2.ThumbSticks.Left.Y < -0.2f && MenuTurnTimer == 0)
                                         {
-                                            TQ1 = 1; SSExitFlyDown = 1;
+                                            MenuTurnTimer = 1; SSExitFlyDown = 1;
                                             SSOptionsOn = 1;
                                             OptionsVPos = -160;
                                             OptionsHPos = -250;
@@ -1045,7 +1047,7 @@ namespace torrovo
                                     if (OptionsVPos == 491 && OptionsHPos == 399)
                                     {
                                         SSExitFlyDown = 0;
-                                        Q2 = 0;
+                                        MenuTurnDown = 0;
                                     }
                                 }
 
@@ -1065,9 +1067,9 @@ namespace torrovo
                                 {
                                     if (SSStartOn == 0)
                                     {
-                                        if (gamepadstate2.ThumbSticks.Left.Y < -0.2f && TQ1 == 0)
+                                        if (gamepadstate2.ThumbSticks.Left.Y < -0.2f && MenuTurnTimer == 0)
                                         {
-                                            TQ1 = 1; SSOptionsFlyDown = 1;
+                                            MenuTurnTimer = 1; SSOptionsFlyDown = 1;
                                             SSStartOn = 1;
                                             StartVPos = -160;
                                             StartHPos = -250;
@@ -1125,7 +1127,7 @@ namespace torrovo
                                     if (StartVPos == 491 && StartHPos == 399)
                                     {
                                         SSOptionsFlyDown = 0;
-                                        Q2 = 0;
+                                        MenuTurnDown = 0;
                                     }
                                 }
 
@@ -1141,9 +1143,9 @@ namespace torrovo
                                 {
                                     if (SSOptionsOn == 0)
                                     {
-                                        if (gamepadstate2.ThumbSticks.Left.Y < -0.2f && TQ1 == 0)
+                                        if (gamepadstate2.ThumbSticks.Left.Y < -0.2f && MenuTurnTimer == 0)
                                         {
-                                            TQ1 = 1; SSStartFlyDown = 1;
+                                            MenuTurnTimer = 1; SSStartFlyDown = 1;
                                             SSExitOn = 1;
                                             ExitVPos = -160;
                                             ExitHPos = -250;
@@ -1201,7 +1203,7 @@ namespace torrovo
                                     if (ExitVPos == 491 && ExitHPos == 399)
                                     {
                                         SSStartFlyDown = 0;
-                                        Q2 = 0;
+                                        MenuTurnDown = 0;
                                     }
                                 }
 
@@ -1215,13 +1217,13 @@ namespace torrovo
                             }
                             #endregion
 
-                            // TQ1 counts from 1 up to 70 after a turn starts and then returns to
-                            // 0; a new turn waits for 0. This outlasts both the 51-frame upward
-                            // turn and the 66-frame downward turn, so a held stick cannot arm a
-                            // second turn mid-animation.
-                            if (TQ1 >= 1)
-                                TQ1++; if (TQ1 >= 70)
-                                TQ1 = 0; // timer to keep from double input in stick
+                            // MenuTurnTimer counts from 1 up to 70 after a turn starts and then
+                            // returns to 0; a new turn waits for 0. This outlasts both the 51-frame
+                            // upward turn and the 66-frame downward turn, so a held stick cannot
+                            // arm a second turn mid-animation.
+                            if (MenuTurnTimer >= 1)
+                                MenuTurnTimer++; if (MenuTurnTimer >= 70)
+                                MenuTurnTimer = 0; // timer to keep from double input in stick
 
                             #region T, Q and Delay For Exit and Start Only
 
@@ -1950,7 +1952,7 @@ namespace torrovo
                                 // closed and no storage request or storage pause is running. The
                                 // screen returned to is the one in LastLevel: 1 to 10 for a level,
                                 // 11 for level select, 12 for the main menu.
-                                if (gamepadstate1.IsButtonDown(Buttons.Start) && BBackOn == 0 && it3 == 0 && it1 == 0 && !GameSaveRequested && !GameLoadRequested)
+                                if (gamepadstate1.IsButtonDown(Buttons.Start) && BBackOn == 0 && StoragePauseOn == 0 && StoragePauseStarted == 0 && !GameSaveRequested && !GameLoadRequested)
                                 {
                                     if (gamepadstate2.IsButtonUp(Buttons.Start))
                                     {
@@ -2024,7 +2026,7 @@ namespace torrovo
 
                                 #region Controller
                                 // B returns exactly like Start.
-                                if (gamepadstate1.IsButtonDown(Buttons.B) && BBackOn == 0 && it3 == 0 && it1 == 0 && !GameSaveRequested && !GameLoadRequested)
+                                if (gamepadstate1.IsButtonDown(Buttons.B) && BBackOn == 0 && StoragePauseOn == 0 && StoragePauseStarted == 0 && !GameSaveRequested && !GameLoadRequested)
                                 {
                                     if (gamepadstate2.IsButtonUp(Buttons.B))
                                     {
@@ -2271,9 +2273,9 @@ namespace torrovo
                                     {
                                         if (gamepadstate1.IsButtonUp(Buttons.A))
                                         {
-                                            Level7CountDown = 4; Level7Score = 50; Level7Timer = 60; Level7x4 = 60;
-                                            Level8CountDown = 4; Level8Score = 50; Level8Timer = 60; Level8x4 = 60;
-                                            Level9CountDown = 4; Level9Score = 50; Level9Timer = 60; Level9x4 = 60;
+                                            Level7CountDown = 4; Level7Score = 50; Level7Timer = 60; Level7TimeRemaining = 60;
+                                            Level8CountDown = 4; Level8Score = 50; Level8Timer = 60; Level8TimeRemaining = 60;
+                                            Level9CountDown = 4; Level9Score = 50; Level9Timer = 60; Level9TimeRemaining = 60;
                                             PyramidCount = 0; PyramidDelay = 0;
                                             Level10 = 0; Level10ClockM = 2; Level10ClockS = 30;
                                             Ticket1HighlightOn = 0; Ticket2HighlightOn = 0; Ticket3HighlightOn = 0;
@@ -3962,15 +3964,16 @@ namespace torrovo
                                     // second is not counted.
                                     if (NewTimeGT > OldTimeGT)
                                     {
-                                        Level7x3 = NewTimeGT - OldTimeGT;
+                                        Level7SecondsPassed = NewTimeGT - OldTimeGT;
                                     }
 
-                                    // Level7x4 falls by one per counted second. Starting at 60, it
-                                    // reaches -1 after 61 counted seconds, which ends the level.
-                                    if (Level7x3 != 0)
+                                    // Level7TimeRemaining falls by one per counted second. Starting
+                                    // at 60, it reaches -1 after 61 counted seconds, which ends the
+                                    // level.
+                                    if (Level7SecondsPassed != 0)
                                     {
-                                        Level7x4--;
-                                        Level7x3 = 0;
+                                        Level7TimeRemaining--;
+                                        Level7SecondsPassed = 0;
                                     }
 
                                     Digit3On = 1;
@@ -4198,11 +4201,11 @@ namespace torrovo
 
                                 // The score becomes the level's result, and the countdown and
                                 // duration are reset for the next entry.
-                                if (Level7x4 == -1)
+                                if (Level7TimeRemaining == -1)
                                 {
                                     RealAccuracy = Level7Score;
 
-                                    Level7 = 0; Level7x4 = 60;
+                                    Level7 = 0; Level7TimeRemaining = 60;
                                     Level7CountDown = 3;
                                     FinishedLevel = 1;
                                 }
@@ -4262,13 +4265,13 @@ namespace torrovo
                                 {
                                     if (NewTimeGT > OldTimeGT)
                                     {
-                                        Level8x3 = NewTimeGT - OldTimeGT;
+                                        Level8SecondsPassed = NewTimeGT - OldTimeGT;
                                     }
 
-                                    if (Level8x3 != 0)
+                                    if (Level8SecondsPassed != 0)
                                     {
-                                        Level8x4--;
-                                        Level8x3 = 0;
+                                        Level8TimeRemaining--;
+                                        Level8SecondsPassed = 0;
                                     }
 
                                     Digit3On = 1;
@@ -4483,11 +4486,11 @@ namespace torrovo
                                 #endregion
 
                                 // Same ending as Level 7, with Level 8's score as the result.
-                                if (Level8x4 == -1)
+                                if (Level8TimeRemaining == -1)
                                 {
                                     RealAccuracy = Level8Score;
 
-                                    Level8 = 0; Level8x4 = 60;
+                                    Level8 = 0; Level8TimeRemaining = 60;
                                     Level8CountDown = 3;
                                     FinishedLevel = 1;
                                 }
@@ -4554,13 +4557,13 @@ namespace torrovo
                                     Level9Score = Level9Score / 10 + 50;                                                                                                                
                                     if (NewTimeGT > OldTimeGT)
                                     {
-                                        Level9x3 = NewTimeGT - OldTimeGT;
+                                        Level9SecondsPassed = NewTimeGT - OldTimeGT;
                                     }
 
-                                    if (Level9x3 != 0)
+                                    if (Level9SecondsPassed != 0)
                                     {
-                                        Level9x4--;
-                                        Level9x3 = 0;
+                                        Level9TimeRemaining--;
+                                        Level9SecondsPassed = 0;
                                     }
 
                                     // Every second frame PyramidCount moves one step up or down at
@@ -4570,12 +4573,12 @@ namespace torrovo
                                     if (PyramidDelay == 1)
                                     {
                                         Random PyramidX = new Random();
-                                        PyramidX2 = PyramidX.Next(2);
+                                        PyramidDirection = PyramidX.Next(2);
                                     }
 
                                     if (PyramidDelay == 1)
                                     {
-                                        if (PyramidX2 == 0)
+                                        if (PyramidDirection == 0)
                                         {
                                             if (PyramidCount > 1)
                                                 PyramidCount--;
@@ -4583,7 +4586,7 @@ namespace torrovo
                                     }
                                     if (PyramidDelay == 1)
                                     {
-                                        if (PyramidX2 == 1)
+                                        if (PyramidDirection == 1)
                                         {
                                             if (PyramidCount < 15)
                                                 PyramidCount++;
@@ -4618,14 +4621,14 @@ namespace torrovo
 
                             ScoreL9 = 1;
 
-                            // This end check sits outside the intro test, but Level9x4 only
-                            // changes after the countdown. At the end, the score becomes the
+                            // This end check sits outside the intro test, but Level9TimeRemaining
+                            // only changes after the countdown. At the end, the score becomes the
                             // result and is put back to 50 for the next run.
-                            if (Level9x4 == -1)
+                            if (Level9TimeRemaining == -1)
                             {
                                 RealAccuracy = Level9Score;
 
-                                Level9 = 50; Level9x4 = 60;
+                                Level9 = 50; Level9TimeRemaining = 60;
                                 Level9CountDown = 3;
                                 FinishedLevel = 1;
                                 FLPointsOn = 1;
@@ -4781,14 +4784,14 @@ namespace torrovo
                                 {
                                     if (NewTimeGT > OldTimeGT)
                                     {
-                                        Level10x = NewTimeGT - OldTimeGT;
+                                        Level10SecondsPassed = NewTimeGT - OldTimeGT;
                                     }
 
-                                    if (Level10x != 0)
+                                    if (Level10SecondsPassed != 0)
                                     {
                                         Level10ClockS++;
 
-                                        Level10x = 0;
+                                        Level10SecondsPassed = 0;
                                     }
                                 }
 
@@ -5071,7 +5074,7 @@ namespace torrovo
                                     ScoreL8 = 0;
                                     ScoreL9 = 0;
                                     ScoreL10 = 0;
-                                    SSP1 = 0;
+                                    ChartShifted = 0;
                                 }
                             }
                         }
@@ -5135,7 +5138,7 @@ namespace torrovo
                 // Stored at the end of the frame, so the next frame's NewTimeGT is compared with
                 // the value from one frame earlier.
                 OldTimeGT = gameTime.TotalGameTime.Seconds;
-                if (it3 == 0) {
+                if (StoragePauseOn == 0) {
                     if (TurnInputOff == 0 || TurnInputOff == 1) {
                         // gamepadstate2 is stored only after all the game logic has run, so during
                         // the next frame it holds this frame's pad state. TurnInputOff value 1 is
@@ -5152,42 +5155,43 @@ namespace torrovo
                 if (TurnInputOff >= 10) TurnInputOff = 0;
 
                 #region New MS Renewal Save                
-                // it1 latches whenever a save or load request is pending. it2 counts the frames of
-                // the pause that follows.
+                // StoragePauseStarted latches whenever a save or load request is pending.
+                // StoragePauseFrames counts the frames of the pause that follows.
                 if (GameLoadRequested)
                 {                   
-                    it1 = 1;
+                    StoragePauseStarted = 1;
                 }
 
                 if (GameSaveRequested)
                 {
-                    it1 = 1;
+                    StoragePauseStarted = 1;
                 }
 
-                if (it1 == 1)
+                if (StoragePauseStarted == 1)
                 {
-                    it2++;
+                    StoragePauseFrames++;
                 }
 
-                // For the first 120 frames of a storage pause, it3 = 1. This stops pad reads,
-                // stops the title screen from being raised, and blocks Start and B from leaving
-                // the options screen.
-                if (it2 < 120 && it1 == 1)
+                // For the first 120 frames of a storage pause, StoragePauseOn = 1. This stops pad
+                // reads, stops the title screen from being raised, and blocks Start and B from
+                // leaving the options screen.
+                if (StoragePauseFrames < 120 && StoragePauseStarted == 1)
                 {
-                    it3 = 1;
+                    StoragePauseOn = 1;
                 }
 
                 // After 120 frames the pause ends as soon as the last measured frame rate is 60 or
                 // more, and at 240 frames in any case. If a save or load request is still pending,
-                // it1 is set again on the next frame and a new pause starts from it2 = 0.
-                if (frameRate >= 60 && it2 >= 120)
+                // StoragePauseStarted is set again on the next frame and a new pause starts from
+                // StoragePauseFrames = 0.
+                if (frameRate >= 60 && StoragePauseFrames >= 120)
                 {
-                    it3 = 0; it1 = 0; it2 = 0;
+                    StoragePauseOn = 0; StoragePauseStarted = 0; StoragePauseFrames = 0;
                 }
 
-                if (it2 >= 240)
+                if (StoragePauseFrames >= 240)
                 {
-                    it3 = 0; it1 = 0; it2 = 0;
+                    StoragePauseOn = 0; StoragePauseStarted = 0; StoragePauseFrames = 0;
                 }
                 #endregion
             

@@ -17,7 +17,7 @@ namespace torrovo
         SpriteBatch spriteBatch;
         int FillScreenOn;
         int TurnInputOff;
-        int TQ1;
+        int MenuTurnTimer;
         int TQ2;
         StorageDevice device;
         Texture2D LockedOverlay;
@@ -25,7 +25,7 @@ namespace torrovo
         Texture2D PressAMMenu;
         Texture2D TSControll;
         Texture2D PressABlack;
-        int MusicFix1;
+        int MusicStateTimer;
         int MusicFix2;
         int MusicFix3;
         Texture2D AButton;
@@ -40,12 +40,12 @@ namespace torrovo
         int OptionsMoveTrigger;
         Texture2D HSBackground;
         int LastLevel2;
-        int Not1;
+        int PlayWithoutStorage;
         int NotSOn;
         Texture2D NotS;
         Texture2D BlueBackground;
         int BBackOn;
-        int T1000;
+        int CalibrationDone;
         GamePadState gamepadstate1;
         GamePadState gamepadstate2;
         Texture2D PressA;
@@ -56,7 +56,7 @@ namespace torrovo
         bool GameLoadRequested = false;
         bool GameSaveRequested = false;
         bool GameDeleteRequested = false;
-        SaveGameData TData;
+        SaveGameData SaveData;
         int MakeSaveDataOn;
         IAsyncResult result;
         object stateobj;
@@ -65,22 +65,22 @@ namespace torrovo
         float WOS;
         float VOS;
         float TX;
-        float HD;
-        float SB;
-        float JK;
-        float TT3;
-        float TT4;
-        float TX1;
+        float AspectRatio;
+        float FittedShare;
+        float FittedWidth;
+        float BackBufferWidth;
+        float BackBufferHeight;
+        float AspectBias;
         float TX2;
-        float B1;
+        float HorizontalShift;
         float B2;
         float TTH;
         float TTW;
-        int iii1 = 0;
+        int LoadSelectorOpen = 0;
         int iii2 = 0;
-        int it1;
-        int it2;
-        int it3;
+        int StoragePauseStarted;
+        int StoragePauseFrames;
+        int StoragePauseOn;
         int it4;
         int NewNotSInSwitch;
         Texture2D MusicOnTexture;
@@ -194,8 +194,8 @@ namespace torrovo
         int ExitVPos;
         int ExitWide;
         int ExitHeight;
-        int Q1;
-        int Q2;
+        int MenuTurnUp;
+        int MenuTurnDown;
         int SSStartSelectable;
         int SSLoadGameSelectable;
         int SSSaveGameSelectable;
@@ -266,16 +266,16 @@ namespace torrovo
         Texture2D Pyramid15;
         int PyramidCount;
         int PyramidDelay;
-        int PyramidX2;
+        int PyramidDirection;
         Song Song1;
         Song Song2;
         Song Song3;
         Song Song4;
         Song Song5;
         Random MusicShuffler;
-        int MShuff;
-        int MuTemp;
-        string TestS;
+        int SongDraw;
+        int SongDrawn;
+        string MusicState;
         int OptionsScreenOn;
         Texture2D TalkScreenL1;
         Texture2D TalkScreenL2;
@@ -302,14 +302,14 @@ namespace torrovo
         int TalkScreenDelay;
         int NewTimeGT;
         int OldTimeGT;
-        int Level8x3;
-        int Level8x4;
-        int Level7x3;
-        int Level7x4;
+        int Level8SecondsPassed;
+        int Level8TimeRemaining;
+        int Level7SecondsPassed;
+        int Level7TimeRemaining;
         int Level8Score;
         int Level7Score;
-        int Level9x3;
-        int Level9x4;
+        int Level9SecondsPassed;
+        int Level9TimeRemaining;
         int Level9CountDown;
         int Level9Timer;
         int Level9Score;
@@ -320,7 +320,7 @@ namespace torrovo
         int Level10DrawRotateNum;
         int Level10ClockM;
         int Level10ClockS;
-        int Level10x;
+        int Level10SecondsPassed;
         int Level10ClockOn;
         Texture2D L10Ar;
         int Level10TicketN1;
@@ -411,7 +411,7 @@ namespace torrovo
         int ScoreStartingPointL8;
         int ScoreStartingPointL9;
         int ScoreStartingPointL10;
-        int SSP1;
+        int ChartShifted;
         Texture2D Finished2;
         Texture2D TitleScreenBackground;
         int frameRate = 0;
@@ -553,9 +553,9 @@ namespace torrovo
             // that can be selected from the first frame.
             SSStartSelectable = 1;
             TalkScreenL1On = 0;
-            Level7x4 = 60;
-            Level8x4 = 60;
-            Level9x4 = 60;
+            Level7TimeRemaining = 60;
+            Level8TimeRemaining = 60;
+            Level9TimeRemaining = 60;
             Level9CountDown = 3;
             // The level 10 clock starts at 2 minutes 30 seconds.
             Level10ClockM = 2;
@@ -593,11 +593,11 @@ namespace torrovo
             // fields. For any other height, all four values keep their default of zero.
             if (graphics.GraphicsDevice.DisplayMode.Height == 480)
             {
-                B1 = -80.99934f;
-                TX1 = 0.3349998f;
+                HorizontalShift = -80.99934f;
+                AspectBias = 0.3349998f;
 
-                TData.SS2 = -80.99934f;
-                TData.SS1 = 0.3349998f;
+                SaveData.SS2 = -80.99934f;
+                SaveData.SS1 = 0.3349998f;
 
             }
 

@@ -17,9 +17,9 @@ namespace torrovo.Tests
                 run.ToMainMenu();
                 Assert.Equal(1, run.Game["SSStartSelectable"]);
                 run.Stick(Pad.LeftY, Pad.Up);
-                run.Until(g => g["SSOptionsSelectable"] == 1 && g["SSStartOn"] == 0 && g["TQ1"] == 0, 150, "Options");
+                run.Until(g => g["SSOptionsSelectable"] == 1 && g["SSStartOn"] == 0 && g["MenuTurnTimer"] == 0, 150, "Options");
                 run.Stick(Pad.LeftY, Pad.Down);
-                run.Until(g => g["SSStartSelectable"] == 1 && g["SSOptionsOn"] == 0 && g["TQ1"] == 0, 150, "Start");
+                run.Until(g => g["SSStartSelectable"] == 1 && g["SSOptionsOn"] == 0 && g["MenuTurnTimer"] == 0, 150, "Start");
                 run.Stick(Pad.LeftY, Pad.Down);
                 run.Until(g => g["SSExitSelectable"] == 1 && g["SSStartOn"] == 0, 150, "Exit");
                 Assert.Equal(0, run.Game["SSStartSelectable"]);
@@ -155,7 +155,7 @@ namespace torrovo.Tests
                 Assert.Equal(0, run.Game["OptionsScreenOn"]);
                 run.Press(Pad.Start);
                 Assert.Equal(1, run.Game["OptionsScreenOn"]);
-                run.Until(g => g["it3"] == 0 && !(bool)g.Field("GameSaveRequested"), 300, "the end of the save");
+                run.Until(g => g["StoragePauseOn"] == 0 && !(bool)g.Field("GameSaveRequested"), 300, "the end of the save");
 
                 // Slot 6 turns music off and on again.
                 run.Stick(Pad.LeftY, Pad.Up);

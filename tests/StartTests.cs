@@ -36,7 +36,7 @@ namespace torrovo.Tests
                 Assert.Equal(0, run.Game["ScreenSizeScreenCounter"]);
 
                 run.Press(Pad.B, pad: 1);
-                Assert.Equal(1, run.Game["Not1"]);
+                Assert.Equal(1, run.Game["PlayWithoutStorage"]);
                 Assert.Equal(1, run.Game["NotSOn"]);
                 run.Until(g => g["BBackOn"] == 1, 200, "the calibration panel");
             }
@@ -58,9 +58,9 @@ namespace torrovo.Tests
                 Assert.True(requested);
                 Assert.Equal(PlayerIndex.One, (PlayerIndex)run.Game.Field("PlayerIndexT1"));
                 run.Until(g => !(bool)g.Field("GameLoadRequested"), 100, "the load");
-                Assert.Equal(0.125f, Float(run.Game, "TX1"));
-                Assert.Equal(-12.5f, Float(run.Game, "B1"));
-                Assert.Equal(1, run.Game["T1000"]);
+                Assert.Equal(0.125f, Float(run.Game, "AspectBias"));
+                Assert.Equal(-12.5f, Float(run.Game, "HorizontalShift"));
+                Assert.Equal(1, run.Game["CalibrationDone"]);
 
                 run.Until(g => g["TitleScreenOn"] == 1, 400, "the title");
                 Assert.Equal(0, run.Game["BBackOn"]);
@@ -74,37 +74,37 @@ namespace torrovo.Tests
             {
                 // No save file yet: the load ends with the defaults and the panel opens.
                 run.Press(Pad.A);
-                run.Until(g => g["BBackOn"] == 1 && g["it3"] == 0, 400, "the calibration panel");
+                run.Until(g => g["BBackOn"] == 1 && g["StoragePauseOn"] == 0, 400, "the calibration panel");
                 Assert.False((bool)run.Game.Field("GameLoadRequested"));
-                Assert.Equal(0f, Float(run.Game, "TX1"));
-                Assert.Equal(0, run.Game["T1000"]);
+                Assert.Equal(0f, Float(run.Game, "AspectBias"));
+                Assert.Equal(0, run.Game["CalibrationDone"]);
 
                 run.Press(Pad.DPadUp, held: 10);
-                Assert.True(Float(run.Game, "TX1") < 0);
-                AssertSteps(Float(run.Game, "TX1"), 0.005f);
+                Assert.True(Float(run.Game, "AspectBias") < 0);
+                AssertSteps(Float(run.Game, "AspectBias"), 0.005f);
                 run.Stick(Pad.LeftX, Pad.Left, held: 10);
-                Assert.True(Float(run.Game, "B1") < 0);
-                AssertSteps(Float(run.Game, "B1"), 0.1f);
+                Assert.True(Float(run.Game, "HorizontalShift") < 0);
+                AssertSteps(Float(run.Game, "HorizontalShift"), 0.1f);
 
                 run.Press(Pad.Y);
-                Assert.Equal(0f, Float(run.Game, "TX1"));
-                Assert.Equal(0f, Float(run.Game, "B1"));
+                Assert.Equal(0f, Float(run.Game, "AspectBias"));
+                Assert.Equal(0f, Float(run.Game, "HorizontalShift"));
 
                 run.Stick(Pad.LeftY, Pad.Down, held: 6);
                 run.Press(Pad.DPadRight, held: 6);
-                float tx1 = Float(run.Game, "TX1"), b1 = Float(run.Game, "B1");
-                Assert.True(tx1 > 0 && b1 > 0);
+                float aspectBias = Float(run.Game, "AspectBias"), horizontalShift = Float(run.Game, "HorizontalShift");
+                Assert.True(aspectBias > 0 && horizontalShift > 0);
 
                 run.Press(Pad.Start);
                 Assert.Equal(0, run.Game["BBackOn"]);
-                Assert.Equal(1, run.Game["T1000"]);
+                Assert.Equal(1, run.Game["CalibrationDone"]);
                 Assert.Equal(1, run.Game["TitleScreenOn"]);
                 run.Until(g => !(bool)g.Field("GameSaveRequested"), 100, "the save");
                 using (Stream file = File.OpenRead(Path.Combine(run.Storage, "Remote Viewer Save", "RV Save.sav")))
                 {
                     SaveGameData saved = (SaveGameData)new XmlSerializer(typeof(SaveGameData)).Deserialize(file);
-                    Assert.Equal(tx1, saved.SS1);
-                    Assert.Equal(b1, saved.SS2);
+                    Assert.Equal(aspectBias, saved.SS1);
+                    Assert.Equal(horizontalShift, saved.SS2);
                     Assert.Equal(1, saved.T1001);
                 }
             }
@@ -136,26 +136,26 @@ namespace torrovo.Tests
                 bool panelInPause = false, movedInPause = false;
                 run.Game.AfterUpdate = g =>
                 {
-                    // The pause's 120th update is the one that takes it2 past 119; its frameRate decides.
-                    if (lastCount == 119 && g["it2"] != 119)
+                    // The pause's 120th update is the one that takes StoragePauseFrames past 119; its frameRate decides.
+                    if (lastCount == 119 && g["StoragePauseFrames"] != 119)
                         rateAt120 = g["frameRate"];
-                    lastCount = g["it2"];
-                    if (g["it3"] == 1)
+                    lastCount = g["StoragePauseFrames"];
+                    if (g["StoragePauseOn"] == 1)
                     {
                         paused++;
                         panelInPause |= g["BBackOn"] == 1;
-                        movedInPause |= Float(g, "TX1") != 0;
+                        movedInPause |= Float(g, "AspectBias") != 0;
                     }
                     else if (paused > 0 && pauseLength < 0)
                         pauseLength = paused;
                 };
                 run.Press(Pad.A);
-                Assert.Equal(1, run.Game["it3"]);
+                Assert.Equal(1, run.Game["StoragePauseOn"]);
                 // D-pad up, held from inside the pause, where the panel opens, until the pause ends.
-                run.Press(Pad.DPadUp, until: g => g["it3"] == 0);
+                run.Press(Pad.DPadUp, until: g => g["StoragePauseOn"] == 0);
                 Assert.True(panelInPause);
                 Assert.False(movedInPause);
-                Assert.True(Float(run.Game, "TX1") < 0);
+                Assert.True(Float(run.Game, "AspectBias") < 0);
                 Assert.Equal(rateAt120 >= 60 ? 120 : 240, pauseLength);
             }
         }
