@@ -6,7 +6,6 @@ using System.IO.IsolatedStorage;
 using Microsoft.Xna.Framework.Storage;
 using System.Xml.Serialization;
 using Microsoft.Xna.Framework.Audio;
-using torrovo;
 
 namespace torrovo
 {
